@@ -37,14 +37,14 @@ namespace NEGOCIO
             if (pDetento.Id > 0)
             {
                 Alterar(pDetento);
-                resposta.Alteracao.Tipo = Alteracao.TiposAlteracao.Atualizacao;
+                resposta.Alteracao.Tipo = Alteracao.TiposAlteracao.Alterar;
                 // On update the id is echoed back, since the data layer's Alterar returns nothing.
                 resposta.Inteiro = pDetento.Id;
                 return resposta;
             }
             else
             {
-                resposta.Alteracao.Tipo = Alteracao.TiposAlteracao.Inclusao;
+                resposta.Alteracao.Tipo = Alteracao.TiposAlteracao.Incluir;
                 // On insert the id comes from the data layer.
                 resposta.Inteiro = Incluir(pDetento);
                 return resposta;

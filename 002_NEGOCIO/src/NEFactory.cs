@@ -68,6 +68,11 @@ namespace NEGOCIO
             return new Unidade_PrisionalNE();
         }
 
+        public static UsuarioNE CreateUsuarioNE()
+        {
+            return new UsuarioNE();
+        }
+
         public static Visitante_DetentoNE CreateVisitante_DetentoNE()
         {
             return new Visitante_DetentoNE();
