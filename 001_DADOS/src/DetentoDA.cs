@@ -88,7 +88,7 @@ namespace DADOS
 
                 return listaDetentos;
             }
-            catch (System.Data.OleDb.OleDbException ex)
+            catch (SqlException ex)
             {
                 throw new DadosException("Erro ao obter Detentos.", ex);
             }
@@ -143,7 +143,7 @@ namespace DADOS
 
                 return listaDetentos;
             }
-            catch (System.Data.OleDb.OleDbException ex)
+            catch (SqlException ex)
             {
                 throw new DadosException("Erro ao obter Detentos.", ex);
             }
@@ -163,7 +163,7 @@ namespace DADOS
 
                 return vDtbRegistros.Rows.Count > 0 ? Preencher(vDtbRegistros.Rows[0]) : null;
             }
-            catch (System.Data.OleDb.OleDbException ex)
+            catch (SqlException ex)
             {
                 throw new DadosException("Erro ao obter Detento.", ex);
             }

@@ -125,7 +125,7 @@ namespace DADOS
                 return listaPavilhoes;
 
             }
-            catch (System.Data.OleDb.OleDbException ex)
+            catch (SqlException ex)
             {
                 throw new DadosException("Erro ao obter Pavilhões.", ex);
 
@@ -202,7 +202,7 @@ namespace DADOS
                 return listaPavilhoes;
 
             }
-            catch (System.Data.OleDb.OleDbException ex)
+            catch (SqlException ex)
             {
                 throw new DadosException("Erro ao obter Pavilhões.", ex);
 
@@ -245,7 +245,7 @@ namespace DADOS
                 return pavilhao;
 
             }
-            catch (System.Data.OleDb.OleDbException ex)
+            catch (SqlException ex)
             {
                 throw new DadosException("Erro ao obter Pavilhao.", ex);
 
@@ -280,7 +280,7 @@ namespace DADOS
                 }
 
             }
-            catch (System.Data.OleDb.OleDbException ex)
+            catch (SqlException ex)
             {
                 throw new DadosException("Erro ao obter lista de pavilhões.", ex);
 

@@ -139,7 +139,7 @@ namespace DADOS
 
                 return lista;
             }
-            catch (OleDbException erro)
+            catch (SqlException erro)
             {
                 throw new DadosException("Erro ao obter Usuários.", erro);
             }
@@ -236,7 +236,7 @@ namespace DADOS
 
                 return lista;
             }
-            catch (OleDbException erro)
+            catch (SqlException erro)
             {
                 throw new DadosException("Erro ao obter Usuarios.", erro);
             }
@@ -287,7 +287,7 @@ namespace DADOS
 
                 return item;
             }
-            catch (OleDbException erro)
+            catch (SqlException erro)
             {
                 throw new DadosException("Erro ao obter Usuario.", erro);
             }
