@@ -29,7 +29,7 @@ namespace DADOS
                 vCmd.Parameters.AddWithValue("@Tipo_Telefone_ID", pTelefone.Tipo_telefone.Id);
                 vCmd.Parameters.AddWithValue("@Numero", pTelefone.Numero);
 
-                base.ExecuteNonQuery((vCmd));
+                base.ExecuteNonQuery(vCmd);
 
             }
             catch (SqlException ex)
@@ -56,7 +56,7 @@ namespace DADOS
                 vCmd.Parameters.AddWithValue("@Tipo_Telefone_ID", pTelefone.Tipo_telefone.Id);
                 vCmd.Parameters.AddWithValue("@Numero", pTelefone.Numero);
 
-                base.ExecuteNonQuery((vCmd));
+                base.ExecuteNonQuery(vCmd);
 
             }
             catch (SqlException ex)

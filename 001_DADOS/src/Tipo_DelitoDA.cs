@@ -27,7 +27,7 @@ namespace DADOS
                 vCmd.Parameters.AddWithValue("@Descricao", pTipo_Delito.Descricao);
                 vCmd.Parameters.AddWithValue("@Cor", pTipo_Delito.Cor);
 
-                base.ExecuteNonQuery((vCmd));
+                base.ExecuteNonQuery(vCmd);
 
             }
             catch (SqlException ex)
@@ -53,7 +53,7 @@ namespace DADOS
                 vCmd.Parameters.AddWithValue("@Descricao", pTipo_Delito.Descricao);
                 vCmd.Parameters.AddWithValue("@Cor", pTipo_Delito.Cor);
 
-                base.ExecuteNonQuery((vCmd));
+                base.ExecuteNonQuery(vCmd);
 
             }
             catch (SqlException ex)

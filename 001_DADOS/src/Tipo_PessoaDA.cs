@@ -26,7 +26,7 @@ namespace DADOS
                 vCmd.Parameters.AddWithValue("@ID", pTipo_Pessoa.Id);
                 vCmd.Parameters.AddWithValue("@Descricao", pTipo_Pessoa.Descricao);
 
-                base.ExecuteNonQuery((vCmd));
+                base.ExecuteNonQuery(vCmd);
 
             }
             catch (SqlException ex)
@@ -50,7 +50,7 @@ namespace DADOS
                 vCmd.Parameters.AddWithValue("@ID", pTipo_Pessoa.Id);
                 vCmd.Parameters.AddWithValue("@Descricao", pTipo_Pessoa.Descricao);
 
-                base.ExecuteNonQuery((vCmd));
+                base.ExecuteNonQuery(vCmd);
 
             }
             catch (SqlException ex)

@@ -26,7 +26,7 @@ namespace DADOS
                 vCmd.Parameters.AddWithValue("@ID", pTipo_Relacao.Id);
                 vCmd.Parameters.AddWithValue("@Relacao", pTipo_Relacao.Relacao);
 
-                base.ExecuteNonQuery((vCmd));
+                base.ExecuteNonQuery(vCmd);
 
             }
             catch (SqlException ex)
@@ -50,7 +50,7 @@ namespace DADOS
                 vCmd.Parameters.AddWithValue("@ID", pTipo_Relacao.Id);
                 vCmd.Parameters.AddWithValue("@Relacao", pTipo_Relacao.Relacao);
 
-                base.ExecuteNonQuery((vCmd));
+                base.ExecuteNonQuery(vCmd);
 
             }
             catch (SqlException ex)

@@ -29,7 +29,7 @@ namespace DADOS
                 vCmd.Parameters.AddWithValue("@Endereco", pUnidade_Prisional.Endereco);
                 vCmd.Parameters.AddWithValue("@Telefone", pUnidade_Prisional.Telefone);
 
-                base.ExecuteNonQuery((vCmd));
+                base.ExecuteNonQuery(vCmd);
 
             }
             catch (SqlException ex)
@@ -57,7 +57,7 @@ namespace DADOS
                 vCmd.Parameters.AddWithValue("@Endereco", pUnidade_Prisional.Endereco);
                 vCmd.Parameters.AddWithValue("@Telefone", pUnidade_Prisional.Telefone);
 
-                base.ExecuteNonQuery((vCmd));
+                base.ExecuteNonQuery(vCmd);
 
             }
             catch (SqlException ex)
