@@ -104,9 +104,7 @@ namespace DADOS
             vSql.Append("ORDER BY                   ");
             vSql.Append("   Pavilhao.Pavilhao_Nome  ");
 
-            string vSqlSelect = vSql.ToString();
-
-            SqlCommand vCmdSelect = new SqlCommand(vSqlSelect);
+            SqlCommand vCmdSelect = new SqlCommand(vSql.ToString());
 
             try
             {

@@ -26,10 +26,6 @@ namespace TIPOS
         public string Senha { get => senha; set => senha = value; }
         public string Nome { get => nome; set => nome = value; }
         public string Email { get => email; set => email = value; }
-        /// <summary>
-        /// A private wrapper over the field; the public Perfil property below adds the null check.
-        /// </summary>
-        private Perfil _perfil { get => perfil; set => perfil = value; }
         public DateTime ExpiraEm { get => expiraEm; set => expiraEm = value; }
         public int Ativo { get => ativo; set => ativo = value; }
         public string Tipo { get => tipo; set => tipo = value; }
@@ -41,16 +37,16 @@ namespace TIPOS
         {
             get
             {
-                if (_perfil == null)
+                if (perfil == null)
                 {
-                    _perfil = new Perfil();
+                    perfil = new Perfil();
                 }
-                return _perfil;
+                return perfil;
             }
 
             set
             {
-                _perfil = value;
+                perfil = value;
             }
         }
     }
